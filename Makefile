@@ -1,4 +1,5 @@
-# Builds BraviVel.dll, the shell32 stand-in (libshell32.so), the example and the tests into bin/.
+# Builds BraviVel.dll, the shell32 and user32 stand-ins (libshell32.so, libuser32.so), the example
+# and the tests into bin/.
 CONSOLE ?= $(CURDIR)/stubs/console
 REGISTRY = bin/registry/LocalMachine/system/currentcontrolset/control/multiuser
 
@@ -6,6 +7,7 @@ build:
 	xbuild /nologo /verbosity:quiet example/Example.csproj
 	xbuild /nologo /verbosity:quiet tests/BraviVel.Tests.csproj
 	gcc -Wall -shared -fPIC -o bin/libshell32.so stubs/shell32.c -lgdiplus
+	gcc -Wall -shared -fPIC -o bin/libuser32.so stubs/user32.c -lgdiplus
 
 test: build
 	rm -rf bin/test-registry

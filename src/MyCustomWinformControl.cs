@@ -25,6 +25,10 @@ namespace BraviVel
             // Define external method
             [DllImport("shell32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
             public unsafe static extern int ShellExecute(IntPtr hwnd, string stOperation, string stFile, string stParameters, string stDirectory, int nShowCmd);
+
+            // Frees an icon handle that ExtractIconEx handed out
+            [DllImport("user32.dll")]
+            private static extern bool DestroyIcon(IntPtr hIcon);
         #endregion
         
         public MyCustomWinformControl()
@@ -103,8 +107,13 @@ namespace BraviVel
                     // Appended after the designer-loaded image, so it lands at index 1.
                     imageList.Images.Add(ConsoleIcon);
                     int img_pos = imageList.Images.Count;
+                    NCConsoleLabel.ImageIndex = img_pos - 1;
                 }
             }
+
+            // Icon.FromHandle does not own the handles, and the image list keeps its own copy.
+            DestroyIcon(LIconptr);
+            DestroyIcon(SIconptr);
 
             string fname = ExtractFilename(ConsolePath);
 
@@ -126,6 +135,8 @@ namespace BraviVel
             System.Drawing.Font currentFont = NCConsoleLabel.Font;
 
             NCConsoleLabel.Font = new System.Drawing.Font(currentFont, fontStyle);
+            if (NCConsoleLabel.Font != currentFont)
+                currentFont.Dispose();
         }
         private void NCConsoleLabel_Leave(object sender, EventArgs e)
         {
@@ -133,6 +144,8 @@ namespace BraviVel
             System.Drawing.Font currentFont = NCConsoleLabel.Font;
             
             NCConsoleLabel.Font = new System.Drawing.Font(currentFont, fontStyle);
+            if (NCConsoleLabel.Font != currentFont)
+                currentFont.Dispose();
         }
         private void NCConsoleLabel_MouseHover(object sender, EventArgs e)
         {
@@ -140,6 +153,8 @@ namespace BraviVel
             System.Drawing.Font currentFont = NCConsoleLabel.Font;
 
             NCConsoleLabel.Font = new System.Drawing.Font(currentFont, fontStyle);
+            if (NCConsoleLabel.Font != currentFont)
+                currentFont.Dispose();
         }
         private void NCConsoleLabel_MouseLeave(object sender, EventArgs e)
         {
@@ -147,6 +162,8 @@ namespace BraviVel
             System.Drawing.Font currentFont = NCConsoleLabel.Font;
 
             NCConsoleLabel.Font = new System.Drawing.Font(currentFont, fontStyle);
+            if (NCConsoleLabel.Font != currentFont)
+                currentFont.Dispose();
         }
 
     }
