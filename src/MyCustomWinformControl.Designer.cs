@@ -57,7 +57,7 @@ namespace BraviVel
             this.NCConsoleLabel.TabIndex = 4;
             this.NCConsoleLabel.Text = "label1";
             this.NCConsoleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.NCConsoleLabel.Click += new System.EventHandler(this.label1_Click);
+            this.NCConsoleLabel.Click += new System.EventHandler(this.NCConsoleLabel_Click);
             this.NCConsoleLabel.Enter += new System.EventHandler(this.NCConsoleLabel_Enter);
             this.NCConsoleLabel.Leave += new System.EventHandler(this.NCConsoleLabel_Leave);
             this.NCConsoleLabel.MouseLeave += new System.EventHandler(this.NCConsoleLabel_MouseLeave);

@@ -125,7 +125,7 @@ namespace BraviVel
             // A show command of 5 is SW_SHOW.
             ShellExecute(IntPtr.Zero, "open", ConsolePath, "", "", 5);
         }
-        private void label1_Click(object sender, EventArgs e)
+        private void NCConsoleLabel_Click(object sender, EventArgs e)
         {
             ShellExecute(IntPtr.Zero, "open", ConsolePath, "", "", 5);
         }
