@@ -91,8 +91,8 @@ namespace BraviVel
             //Get path of the console
             ConsolePath = (string)Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\SYSTEM\\CurrentControlSet\\Control\\Multiuser", "Console path", "") ?? "";
 
-            IntPtr LIconptr = (IntPtr)0;
-            IntPtr SIconptr = (IntPtr)0;
+            IntPtr LIconptr = IntPtr.Zero;
+            IntPtr SIconptr = IntPtr.Zero;
 
             ExtractIconEx(ConsolePath, 0, ref LIconptr, ref SIconptr, 1);
 
@@ -102,7 +102,7 @@ namespace BraviVel
             {
                 System.Drawing.Icon ConsoleIcon = System.Drawing.Icon.FromHandle(LIconptr);
 
-                if (ConsoleIcon != null && ConsoleIcon.Handle != (IntPtr)0)
+                if (ConsoleIcon != null && ConsoleIcon.Handle != IntPtr.Zero)
                 {
                     // Appended after the designer-loaded image, so it lands at index 1.
                     imageList.Images.Add(ConsoleIcon);
