@@ -106,8 +106,7 @@ namespace BraviVel
                 {
                     // Appended after the designer-loaded image, so it lands at index 1.
                     imageList.Images.Add(ConsoleIcon);
-                    int img_pos = imageList.Images.Count;
-                    NCConsoleLabel.ImageIndex = img_pos - 1;
+                    NCConsoleLabel.ImageIndex = imageList.Images.Count - 1;
                 }
             }
 
