@@ -1,9 +1,7 @@
 using System;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices; 
-using System.Net.NetworkInformation;
 using System.IO;
 using Microsoft.Win32;
 using BraviVel.Properties;
